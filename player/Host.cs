@@ -23,7 +23,7 @@ public class Host
 
     public void Execute(string line)
     {
-        var words = Regex.Matches(line, "\"([^\"]*)\"|(\\S+)").Select(m => m.Groups[1].Success ? m.Groups[1].Value : m.Value).ToList();
+        var words = Scenes.Words(line);
         if (words.Count == 0) return;
         var args = words.Skip(1).ToList();
         switch (words[0])

@@ -35,6 +35,37 @@ more btn=more",
 
         ["main_scene"] = @"
 Button ui=main_scene_next",
+
+        ["scene_1"] = @"
+scene_1 .arr=""fertilizer ({0..231})"" .bugs=bugs .tool_mud_{1..6}=tool_mud_{1..6} .tool_{3..7}=tool_{3..7} .filling_tool_{2..6}=filling_tool_{2..6} .outer_p{1..6}=outer_p{1..6}
+""fertilizer ({0..231})"" #fertilizer col
+Image fill=0
+Image_1 fill=1
+scissor +Drag4 +on_trigger trig
+fertilizerpiece ^fertilizerbag1 col
+fertilizer_particle ^fertilizerbag1 +particle_trigger
+tool_1 +Drag4 +on_trigger
+tool_2 +on_mouseDown .mud{1..3}=mud{1..3} .tool3=tool_3 col
+tool_3 +on_mouseDown .mud2{1..3}=mud2{1..3} .tool3=tool_3 .tool4=tool_4 col
+tool_4 +on_mouseDown .mud3{1..3}=mud3{1..3} .tool4=tool_4 .tool5=tool_5 col
+tool_5 +on_mouseDown .mud4{1..3}=mud4{1..3} .tool5=tool_5 .tool6=tool_6 col
+tool_6 +on_mouseDown .mud5{1..3}=mud5{1..3} .tool6=tool_6 .tool7=tool_7 col
+tool_7 +on_mouseDown .mud6{1..3}=mud6{1..3} .tool7=tool_7 col
+seed_packet +on_trigger col
+seed_packet_1 ^seed_packet col
+seed_collider_{1..6} #seed_collider col
+filling_tool_{1..6} +on_mouseDown col
+plant_collider,plant_collider_{2..6} nocol
+Image_p{1..6} ^outer_p{1..6} fill=0
+water_bucket +Drag4
+water_particle ^water_bucket +water_particle_collision
+germ_killer +Drag4
+spray_particle ^germ_killer +spary_collider .tool2=tool_2
+bugs off
+bug_{1..16} ^bugs #bugs col +Rigidbody
+corn_{1..6} #corns col
+basket1 ^basket +on_trigger col
+nxt_btn btn=scene_1_next",
     };
 
     public static void Build(string scene)
@@ -63,12 +94,16 @@ Button ui=main_scene_next",
 
         foreach (var line in table.Split('\n').Where(l => l.Trim().Length > 0))
         {
-            var words = Regex.Matches(line, "\"([^\"]*)\"|(\\S+)").Select(m => m.Groups[1].Success ? m.Groups[1].Value : m.Value).ToList();
-            foreach (var name in Expand(words[0]))
+            var words = Words(line);
+            foreach (var (name, number) in Numbered(words[0]))
             {
                 var obj = Get(name);
                 Component last = obj == controller ? script : null;
-                foreach (var word in words.Skip(1))
+                // On a line of several objects, a range in what they hold takes each object's number;
+                // on a line of one, a range in a field's name sets that field on each number.
+                var attributes = words.Skip(1).SelectMany(w => number != null ? new List<string> { Range.Replace(w, number) }
+                    : Range.IsMatch(w.Split('=')[0]) ? Expand(w) : new List<string> { w });
+                foreach (var word in attributes)
                 {
                     var (key, value) = word.IndexOf('=') is int eq && eq > 0 ? (word.Substring(0, eq), word.Substring(eq + 1)) : (word, null);
                     switch (key[0] == '+' || key[0] == '#' || key[0] == '^' ? key.Substring(0, 1) : key)
@@ -106,12 +141,20 @@ Button ui=main_scene_next",
     static Component Part(GameObject obj, Type type) =>
         obj.GetComponents<Component>().FirstOrDefault(type.IsInstanceOfType) ?? obj.AddComponent(type);
 
-    /// <summary>"a{1..3},b" stands for a1, a2, a3, b.</summary>
-    static List<string> Expand(string names) => names.Split(',').SelectMany(name =>
+    static readonly Regex Range = new Regex(@"\{(\d+)\.\.(\d+)\}");
+
+    /// <summary>"a{1..3},b" stands for a1, a2, a3, b; every range in a name takes the same number.</summary>
+    static List<string> Expand(string names) => Numbered(names).Select(n => n.name).ToList();
+
+    static IEnumerable<(string name, string number)> Numbered(string names) => names.Split(',').SelectMany(name =>
     {
-        var range = Regex.Match(name, @"\{(\d+)\.\.(\d+)\}");
-        if (!range.Success) return new[] { name };
+        var range = Range.Match(name);
+        if (!range.Success) return new[] { (name, (string)null) };
         int from = int.Parse(range.Groups[1].Value), to = int.Parse(range.Groups[2].Value);
-        return Enumerable.Range(from, to - from + 1).Select(i => name.Substring(0, range.Index) + i + name.Substring(range.Index + range.Length));
-    }).ToList();
+        return Enumerable.Range(from, to - from + 1).Select(i => (Range.Replace(name, i.ToString()), i.ToString()));
+    });
+
+    /// <summary>A line's words; a quoted part keeps its spaces.</summary>
+    public static List<string> Words(string line) =>
+        Regex.Matches(line, "(?:\"[^\"]*\"|[^\\s\"])+").Select(m => m.Value.Replace("\"", "")).ToList();
 }
