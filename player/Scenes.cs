@@ -66,6 +66,24 @@ bug_{1..16} ^bugs #bugs col +Rigidbody
 corn_{1..6} #corns col
 basket1 ^basket +on_trigger col
 nxt_btn btn=scene_1_next",
+
+        ["scan_work"] = @"
+scan_work .wheels=wheel{1..12} .trail=trail{1..3} .red=red .raw=raw .green=green .notraw=notraw
+beltbtn btn=switchonbtn
+onbtn btnoff=machineonbtn
+offbtn btnoff=machineoffbtn hide
+next btn=gotonext
+potato{1..3} ^belt2 #p +bincollide col
+bin #bin col",
+
+        ["wash_potatoes"] = @"
+wash_potatoes .wheels=wheel{1..12}
+beltbtn btn=beltmovement
+onbtn btnoff=machineshoweron
+on1 btn=washon1
+on btn=washon
+offbtn btnoff=machineshoweroff
+next btn=gotonext",
     };
 
     public static void Build(string scene)
