@@ -84,6 +84,42 @@ on1 btn=washon1
 on btn=washon
 offbtn btnoff=machineshoweroff
 next btn=gotonext",
+
+        ["cut_scene"] = @"
+cut_scene .wheels=wheel{1..12} .l4=m4 .l5=m5 .l6=m6
+beltbtn btn=beltmovement
+potato{1..5} ^belt2 btnoff=peelp{1..5}
+onbtn btnoff=switchonmachine
+offbtn btnoff=offbtnwork
+next btn=gotonext
+l{1..3} #potato1 +potatocollide nocol
+m{4..6} #potato1a +potatocollide nocol
+n{1..3} #potato2 +potatocollide nocol
+p{4..6} #potato2a +potatocollide nocol
+a{1..3} #potato3 +potatocollide nocol
+b{4..6} #potato3a +potatocollide nocol
+c{1..3} #potato4 +potatocollide nocol
+d{4..6} #potato4a +potatocollide nocol
+e{1..3} #potato5 +potatocollide nocol
+f{4..6} #potato5a +potatocollide nocol
+cutter #cut col +Rigidbody
+cut",
+
+        ["slice"] = @"
+slice .wheels=wheel{1..12} .off=off
+beltbtn btn=beltmovement
+onbtn{1..3} btnoff=switchonbtn{1..3}
+on1 btnoff=machineon1btn
+on2 btnoff=machineon2btn
+next btn=gotonext
+needle #need col +needlecollision .on=on
+needle2 #need1 col +needlecollision .on=on
+p3{1..16} #p3 nocol
+p2{1..16} #p2 nocol
+p1{1..16} #p1 nocol
+p6{1..16} #P6 nocol
+p5{1..16} #P5 nocol
+p4{1..16} #P4 nocol",
     };
 
     public static void Build(string scene)
