@@ -2,11 +2,12 @@
 // table per scene. A line is NAMES then what the objects hold:
 //   NAMES        a name, "a quoted one", with {1..3} standing for 1, 2, 3, and commas between names
 //   +Type        adds a component (a game script or an engine one); .field=VALUE then sets its field,
-//                VALUE being names (objects, their components or their array), a sprite name or a number
+//                VALUE being names (objects, their components or their array), a sprite name, a number
+//                or x/y for a vector
 //   #tag ^parent at=x,y   tag, parent (world position kept), local position
 //   off          the object starts inactive;  hide: its sprite starts hidden
 //   col, trig, nocol      a box collider, a trigger one, one that starts disabled
-//   btn=M, btnoff=M       a tk2dButton whose ActionUp M goes to the controller, enabled or not
+//   btn=M, btnoff[=M]     a tk2dButton whose ActionUp M goes to the controller, enabled or not
 //   ui=M         a UI Button whose click sends M to the controller;  fill=F: a UI Image's fill
 // Every scene's controller is the object named after it, carrying the script of that name.
 using System;
@@ -108,7 +109,7 @@ cut",
         ["slice"] = @"
 slice .wheels=wheel{1..12} .off=off
 beltbtn btn=beltmovement
-onbtn{1..3} btnoff=switchonbtn{1..3}
+onbtn{1..3} btnoff
 on1 btnoff=machineon1btn
 on2 btnoff=machineon2btn
 next btn=gotonext
@@ -120,6 +121,34 @@ p1{1..16} #p1 nocol
 p6{1..16} #P6 nocol
 p5{1..16} #P5 nocol
 p4{1..16} #P4 nocol",
+
+        ["frying"] = @"
+frying .wheels=wheel{1..5} .black=black .red=red .cheese=cheese .cooked1=cooked1 .cooked2=cooked2
+handle btn=pour_oil
+on btnoff=switchonstove
+beltbtn btnoff=beltmovement
+onchili btn=poursalt
+panon btn=panbtnon
+next btn=gotonext
+empty col +chipsinfrypan .pos=-0.6/0.2,0/0.2,0.6/0.2,-0.6/0,0/0,0.6/0,-0.6/-0.2,0/-0.2,0.6/-0.2
+chips{1..9} #fry col",
+
+        ["suck"] = @"
+suck .trail1=trail{1..15}
+on btn=pipe_on
+next btn=gotonext
+empty col +chipscollide
+chips{1..15} #suck col",
+
+        ["filling"] = @"
+filling .wheels=wheel{1..12}
+beltbtn btn=beltmovement
+onbtn{1..3} btnoff
+next btn=gotonext
+c11,c11a,c11b #f1 +fill_collision nocol
+c12,c12a,c12b #f3 +fill_collision nocol
+c13,c13a,c13b #f4 +fill_collision nocol
+c{1..3},a{1..3},b{1..3} #f2 col",
     };
 
     public static void Build(string scene)
@@ -141,6 +170,11 @@ p4{1..16} #P4 nocol",
             }
             if (type == typeof(GameObject)) return Get(text);
             if (type == typeof(Sprite)) return new Sprite { name = text };
+            if (type == typeof(Vector3))
+            {
+                var xy = text.Split('/').Select(v => float.Parse(v, CultureInfo.InvariantCulture)).ToArray();
+                return new Vector3(xy[0], xy[1]);
+            }
             if (type == typeof(Transform)) return Get(text).transform;
             if (typeof(Component).IsAssignableFrom(type)) return Part(Get(text), type);
             return Convert.ChangeType(text, type, CultureInfo.InvariantCulture);

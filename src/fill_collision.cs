@@ -80,11 +80,11 @@ public class fill_collision : MonoBehaviour {
 			GameObject.Find ("onbtn1").GetComponent<tk2dButton>().enabled = true;
 			// After the round, releasing onbtn1 routes to btn1off.
 			GameObject.Find ("onbtn1").GetComponent<tk2dButton>().ActionUp = "btn1off";
-			// This branch does not reset game to 0, unlike againcollide1 and againcollide2. A
-			// later round therefore starts from the count this one left.
 			yield return new WaitForSeconds(0.5f);
 			GameObject.Find ("hand8").GetComponent<SpriteRenderer>().enabled = true;
 			GameObject.Find("hand8").transform.localPosition = (Vector2) new Vector2(-2.34f,2.7f);
+			// game is reset so that the next round counts from 0.
+			GameManager.Instance.game = 0;
 		}
 	}
 	IEnumerator againcollide1(){
