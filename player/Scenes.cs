@@ -149,6 +149,24 @@ c11,c11a,c11b #f1 +fill_collision nocol
 c12,c12a,c12b #f3 +fill_collision nocol
 c13,c13a,c13b #f4 +fill_collision nocol
 c{1..3},a{1..3},b{1..3} #f2 col",
+
+        ["airfillscene"] = @"
+airfillscene .wheels=wheel{1..12} .newsprite=newsprite .offbtn=offbtn .onbutton=onbutton
+beltbtn btn=beltmovement
+onbtn{1..3} btnoff
+next btn=gotonext",
+
+        ["pack"] = @"
+pack .wheels=wheel{1..12} .offbtn=offbtn .onbutton=onbutton
+beltbtn btn=beltmovement
+onbtn{1..3} btnoff
+next btn=gotonext",
+
+        ["stamping"] = @"
+stamping .wheels=wheel{1..12} .offbtn=offbtn .onbutton=onbutton
+beltbtn btn=beltmovement
+onbtn{1..3} btnoff
+next btn=gotonext",
     };
 
     public static void Build(string scene)

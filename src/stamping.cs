@@ -369,7 +369,7 @@ public class stamping : MonoBehaviour {
 
 
 
-		GameManager.Instance.pack6 = false;
+		GameManager.Instance.pack8 = false;
 
 
 	}
@@ -389,7 +389,7 @@ public class stamping : MonoBehaviour {
 		
 		
 		
-		GameManager.Instance.pack7 = false;
+		GameManager.Instance.pack9 = false;
 		
 		
 	}
