@@ -4,9 +4,9 @@
 //   +Type        adds a component (a game script or an engine one); .field=VALUE then sets its field,
 //                VALUE being names (objects, their components or their array), a sprite name, a number
 //                or x/y for a vector
-//   #tag ^parent at=x,y   tag, parent (world position kept), local position
-//   off          the object starts inactive;  hide: its sprite starts hidden
-//   col, trig, nocol      a box collider, a trigger one, one that starts disabled
+//   -Type        the object's component of that type starts disabled
+//   #tag ^parent tag, parent (world position kept);  off: the object starts inactive
+//   col, trig    a box collider, a trigger one
 //   btn=M, btnoff[=M]     a tk2dButton whose ActionUp M goes to the controller, enabled or not
 //   ui=M         a UI Button whose click sends M to the controller;  fill=F: a UI Image's fill
 // Every scene's controller is the object named after it, carrying the script of that name.
@@ -56,7 +56,7 @@ seed_packet +on_trigger col
 seed_packet_1 ^seed_packet col
 seed_collider_{1..6} #seed_collider col
 filling_tool_{1..6} +on_mouseDown col
-plant_collider,plant_collider_{2..6} nocol
+plant_collider,plant_collider_{2..6} -BoxCollider
 Image_p{1..6} ^outer_p{1..6} fill=0
 water_bucket +Drag4
 water_particle ^water_bucket +water_particle_collision
@@ -72,7 +72,7 @@ nxt_btn btn=scene_1_next",
 scan_work .wheels=wheel{1..12} .trail=trail{1..3} .red=red .raw=raw .green=green .notraw=notraw
 beltbtn btn=switchonbtn
 onbtn btnoff=machineonbtn
-offbtn btnoff=machineoffbtn hide
+offbtn btnoff=machineoffbtn -SpriteRenderer
 next btn=gotonext
 potato{1..3} ^belt2 #p +bincollide col
 bin #bin col",
@@ -93,16 +93,16 @@ potato{1..5} ^belt2 btnoff=peelp{1..5}
 onbtn btnoff=switchonmachine
 offbtn btnoff=offbtnwork
 next btn=gotonext
-l{1..3} #potato1 +potatocollide nocol
-m{4..6} #potato1a +potatocollide nocol
-n{1..3} #potato2 +potatocollide nocol
-p{4..6} #potato2a +potatocollide nocol
-a{1..3} #potato3 +potatocollide nocol
-b{4..6} #potato3a +potatocollide nocol
-c{1..3} #potato4 +potatocollide nocol
-d{4..6} #potato4a +potatocollide nocol
-e{1..3} #potato5 +potatocollide nocol
-f{4..6} #potato5a +potatocollide nocol
+l{1..3} #potato1 +potatocollide -BoxCollider
+m{4..6} #potato1a +potatocollide -BoxCollider
+n{1..3} #potato2 +potatocollide -BoxCollider
+p{4..6} #potato2a +potatocollide -BoxCollider
+a{1..3} #potato3 +potatocollide -BoxCollider
+b{4..6} #potato3a +potatocollide -BoxCollider
+c{1..3} #potato4 +potatocollide -BoxCollider
+d{4..6} #potato4a +potatocollide -BoxCollider
+e{1..3} #potato5 +potatocollide -BoxCollider
+f{4..6} #potato5a +potatocollide -BoxCollider
 cutter #cut col +Rigidbody
 cut",
 
@@ -115,12 +115,12 @@ on2 btnoff=machineon2btn
 next btn=gotonext
 needle #need col +needlecollision .on=on
 needle2 #need1 col +needlecollision .on=on
-p3{1..16} #p3 nocol
-p2{1..16} #p2 nocol
-p1{1..16} #p1 nocol
-p6{1..16} #P6 nocol
-p5{1..16} #P5 nocol
-p4{1..16} #P4 nocol",
+p3{1..16} #p3 -BoxCollider
+p2{1..16} #p2 -BoxCollider
+p1{1..16} #p1 -BoxCollider
+p6{1..16} #P6 -BoxCollider
+p5{1..16} #P5 -BoxCollider
+p4{1..16} #P4 -BoxCollider",
 
         ["frying"] = @"
 frying .wheels=wheel{1..5} .black=black .red=red .cheese=cheese .cooked1=cooked1 .cooked2=cooked2
@@ -145,9 +145,9 @@ filling .wheels=wheel{1..12}
 beltbtn btn=beltmovement
 onbtn{1..3} btnoff
 next btn=gotonext
-c11,c11a,c11b #f1 +fill_collision nocol
-c12,c12a,c12b #f3 +fill_collision nocol
-c13,c13a,c13b #f4 +fill_collision nocol
+c11,c11a,c11b #f1 +fill_collision -BoxCollider
+c12,c12a,c12b #f3 +fill_collision -BoxCollider
+c13,c13a,c13b #f4 +fill_collision -BoxCollider
 c{1..3},a{1..3},b{1..3} #f2 col",
 
         ["airfillscene"] = @"
@@ -167,6 +167,39 @@ stamping .wheels=wheel{1..12} .offbtn=offbtn .onbutton=onbutton
 beltbtn btn=beltmovement
 onbtn{1..3} btnoff
 next btn=gotonext",
+
+        ["boxfill"] = @"
+boxfill .wheels=wheel{1..12} .trail1=trail{1..9}
+beltbtn btn=beltmovement
+box{1..3} btnoff=boxclose
+next btn=gotonext
+packet{1..3} #box1
+packet{4..6} #box2
+packet{7..9} #box3
+packet{1..9} +Drag1 -BoxCollider +packetcollision .pos=-0.5/0.3,0/0.3,0.5/0.3
+box{1..3}a #box{1..3}a col -SpriteRenderer",
+
+        ["loadboxes"] = @"
+loadboxes .trail1=trail{1..5}
+box{1..5} #box +Drag1 -BoxCollider
+empty ^truck #empty col +box_collider .pos=-1.2/0.5,-0.6/0.5,0/0.5,0.6/0.5,1.2/0.5
+next btn=gotonext",
+
+        ["eat"] = @"
+eat .p1f=p1f .p2f=p2f
+p1f,p2f off
+p1front ^p1f
+p2front ^p2f
+pista{1..2} #pista +Drag3 +Colliderscript trig
+choc1,choc1a,choc1b ^p1f +Drag3 +Colliderscript
+choc2,choc2a,choc2b ^p2f +Drag3 +Colliderscript
+choc1a,choc1b -SpriteRenderer -BoxCollider
+pk1 btnoff=pack1 trig -BoxCollider
+pk2 btnoff=pack2 trig -BoxCollider
+mouthcoll1,mouthcoll2 trig
+next btn=gotonext
+ch1 btn=eatchips1 -Animator
+ch2 btn=eatchips2 -Animator",
     };
 
     public static void Build(string scene)
@@ -212,20 +245,18 @@ next btn=gotonext",
                 foreach (var word in attributes)
                 {
                     var (key, value) = word.IndexOf('=') is int eq && eq > 0 ? (word.Substring(0, eq), word.Substring(eq + 1)) : (word, null);
-                    switch (key[0] == '+' || key[0] == '#' || key[0] == '^' ? key.Substring(0, 1) : key)
+                    switch ("+-#^".Contains(key[0]) ? key.Substring(0, 1) : key)
                     {
-                        case "+": last = obj.AddComponent(Type.GetType(key.Substring(1)) ?? typeof(Engine).Assembly.GetTypes().First(t => t.Name == key.Substring(1))); break;
+                        case "+": last = obj.AddComponent(Named(key.Substring(1))); break;
+                        case "-":
+                            var part = Part(obj, Named(key.Substring(1)));
+                            part.GetType().GetProperty("enabled").SetValue(part, false);
+                            break;
                         case "#": obj.tag = key.Substring(1); break;
                         case "^": obj.transform.parent = Get(key.Substring(1)).transform; break;
-                        case "at":
-                            var xy = value.Split(',').Select(v => float.Parse(v, CultureInfo.InvariantCulture)).ToArray();
-                            obj.transform.localPosition = new Vector3(xy[0], xy[1]);
-                            break;
                         case "off": obj.SetActive(false); break;
-                        case "hide": obj.GetComponent<SpriteRenderer>().enabled = false; break;
                         case "col": obj.GetComponent<BoxCollider>(); break;
                         case "trig": obj.GetComponent<BoxCollider>().isTrigger = true; break;
-                        case "nocol": obj.GetComponent<BoxCollider>().enabled = false; break;
                         case "btn":
                         case "btnoff":
                             var button = obj.GetComponent<tk2dButton>();
@@ -242,6 +273,8 @@ next btn=gotonext",
             }
         }
     }
+
+    static Type Named(string type) => Type.GetType(type) ?? typeof(Engine).Assembly.GetTypes().First(t => t.Name == type);
 
     /// <summary>The object's component of that type, added if it has none.</summary>
     static Component Part(GameObject obj, Type type) =>
