@@ -19,20 +19,13 @@ public class AirPackStampTests
         return play;
     }
 
-    static void Leaves(Play play, int number, string next)
-    {
-        var lines = play.Do("click next", "wait 4");
-        Assert.Equal(number, LoadingScene.SceneNumber);
-        Assert.Equal(new[] { "scene LoadingScene", "scene " + next }, lines.Where(l => l.StartsWith("scene")));
-    }
-
     [Fact]
     public void AirFillingThreeRoundsOpensThePackScene()
     {
         var play = Rounds("airfillscene");
         Assert.Equal(4, Play.GM.g2);
         Assert.All(Enumerable.Range(1, 9), k => Assert.Equal("newsprite", Play.Obj($"packet{k}").GetComponent<SpriteRenderer>().sprite.name));
-        Leaves(play, 9, "pack");
+        play.Leaves(9, "pack");
     }
 
     [Fact]
@@ -40,7 +33,7 @@ public class AirPackStampTests
     {
         var play = Rounds("pack", () => Assert.False(Play.GM.pack6 || Play.GM.pack7));
         Assert.Equal(4, Play.GM.g3);
-        Leaves(play, 10, "stamping");
+        play.Leaves(10, "stamping");
     }
 
     [Fact]
@@ -48,6 +41,6 @@ public class AirPackStampTests
     {
         var play = Rounds("stamping", () => Assert.False(Play.GM.pack8 || Play.GM.pack9));
         Assert.Equal(4, Play.GM.g4);
-        Leaves(play, 11, "boxfill");
+        play.Leaves(11, "boxfill");
     }
 }

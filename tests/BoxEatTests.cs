@@ -17,9 +17,7 @@ public class BoxEatTests
             Assert.False(Play.Obj($"box{box}").activeSelf);
         }
         Assert.Equal((4, 10), (Play.GM.g5, Play.GM.countbox1));
-        var lines = play.Do("click next", "wait 4");
-        Assert.Equal(12, LoadingScene.SceneNumber);
-        Assert.Equal(new[] { "scene LoadingScene", "scene loadboxes" }, lines.Where(l => l.StartsWith("scene")));
+        play.Leaves(12, "loadboxes");
     }
 
     [Fact]
@@ -32,9 +30,7 @@ public class BoxEatTests
         Assert.Equal((5, 0), (Play.GM.countl1, Play.GM.inc));
         Assert.All(Enumerable.Range(1, 5), k => Assert.Equal("truck", Play.Obj($"box{k}").transform.parent.name));
         Assert.Equal(11.38f, Play.Obj("truck").transform.localPosition.x, 3);
-        var lines = play.Do("click next", "wait 4");
-        Assert.Equal(13, LoadingScene.SceneNumber);
-        Assert.Equal(new[] { "scene LoadingScene", "scene eat" }, lines.Where(l => l.StartsWith("scene")));
+        play.Leaves(13, "eat");
     }
 
     static Play Opened()

@@ -23,9 +23,7 @@ public class CutSliceTests
         Assert.All(sides.SelectMany(s => new[] { s.Item1 + 1, s.Item1 + 3, s.Item2 + 4, s.Item2 + 6 }),
             slice => Assert.Equal("cut", Play.Obj(slice).transform.parent.name));
         Assert.Contains("effect fire", play.Do("click beltbtn", "wait 3"));
-        var lines = play.Do("click next", "wait 4");
-        Assert.Equal(4, LoadingScene.SceneNumber);
-        Assert.Equal(new[] { "scene LoadingScene", "scene slice" }, lines.Where(l => l.StartsWith("scene")));
+        play.Leaves(4, "slice");
     }
 
     // Loads the three machines, then feeds each needle machine its sixteen pieces.
@@ -47,8 +45,6 @@ public class CutSliceTests
         Stage(play, "p6", "p5", "p4");
         Assert.Equal((17, 17, 3), (Play.GM.countpiece2, Play.GM.countpiece3, Play.GM.counter));
         Assert.Contains("effect fire", play.Do("click beltbtn", "wait 2", "click beltbtn"));
-        var lines = play.Do("click next", "wait 4");
-        Assert.Equal(5, LoadingScene.SceneNumber);
-        Assert.Equal(new[] { "scene LoadingScene", "scene frying" }, lines.Where(l => l.StartsWith("scene")));
+        play.Leaves(5, "frying");
     }
 }

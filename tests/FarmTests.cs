@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -6,11 +7,15 @@ using Xunit;
 /// <summary>The farm (scene_1), one chain: each test plays the steps before its job, as a player does.</summary>
 public class FarmTests
 {
+    // The farm's jobs in play order; Farm(n) plays the first n of them.
+    static readonly Action<Play>[] Jobs = { Fertilize, Rake, Dig, Sow, FillHoles, Water, Spray, Dig };
+
     // The player arrives from the intro, which resets the farm's state.
-    static Play Farm()
+    static Play Farm(int jobs)
     {
         var play = new Play("main_scene");
         play.Do("load scene_1", "wait 2");
+        foreach (var job in Jobs.Take(jobs)) job(play);
         return play;
     }
 
@@ -24,11 +29,14 @@ public class FarmTests
         play.Do("wait 4");
     }
 
-    static void TapThrice(Play play, string prefix)
+    static void TapThrice(Play play, string prefix, int first)
     {
-        for (int tool = prefix == "tool_" ? 2 : 1, last = tool + 5; tool <= last; tool++)
+        for (int tool = first; tool < first + 6; tool++)
             for (int tap = 0; tap < 3; tap++) play.Do($"click {prefix}{tool}", "wait 3");
     }
+
+    static void Dig(Play play) => TapThrice(play, "tool_", 2);
+    static void FillHoles(Play play) => TapThrice(play, "filling_tool_", 1);
 
     static void Sow(Play play) => play.Do("drag scissor seed_packet_1", "wait 4", "drag seed_packet seed_collider_*", "wait 3");
     static void Water(Play play) => play.Do("wait 2", "drag water_bucket plant_collider* 6", "wait 2");
@@ -40,8 +48,7 @@ public class FarmTests
     [Fact]
     public void CuttingTheBagAndSpreadingFertilizerFillsTheBarAndBringsTheRake()
     {
-        var play = Farm();
-        Fertilize(play);
+        Farm(1);
         Assert.Equal(1f, Fill("Image"));
         Assert.Null(Play.Obj("fertilizerbag1").GetComponent<Drag4>());
         Assert.Equal(2.48f, Y("tool_1"), 3);
@@ -50,9 +57,7 @@ public class FarmTests
     [Fact]
     public void RakingDrainsTheSoilBarAndBringsTheFirstDigger()
     {
-        var play = Farm();
-        Fertilize(play);
-        Rake(play);
+        Farm(2);
         Assert.Equal(0f, Fill("Image_1"));
         Assert.Null(Play.Obj("tool_1").GetComponent<Drag4>());
         Assert.Equal(-0.65f, Y("tool_2"), 3);
@@ -61,11 +66,7 @@ public class FarmTests
     [Fact]
     public void DiggingSixHolesBringsTheSeedPacketAndTheScissor()
     {
-        var play = Farm();
-        Fertilize(play);
-        Rake(play);
-        TapThrice(play, "tool_");
-        play.Do("wait 2");
+        Farm(3).Do("wait 2");
         Assert.Equal(0, Play.GM.dig_count);
         Assert.True(Play.Obj("mud63").GetComponent<SpriteRenderer>().enabled);
         Assert.Equal(2.16f, Play.Obj("seed_packet").transform.position.x, 3);
@@ -75,11 +76,7 @@ public class FarmTests
     [Fact]
     public void CuttingThePacketAndSowingSixSpotsBringsTheFiller()
     {
-        var play = Farm();
-        Fertilize(play);
-        Rake(play);
-        TapThrice(play, "tool_");
-        Sow(play);
+        Farm(4);
         Assert.All(Enumerable.Range(1, 6), k => Assert.Equal("Untagged", Play.Obj($"seed_collider_{k}").tag));
         Assert.Null(Play.Obj("seed_packet").GetComponent<Drag4>());
         Assert.Equal(2.5f, Play.Obj("filling_tool_1").transform.position.x, 3);
@@ -88,12 +85,7 @@ public class FarmTests
     [Fact]
     public void FillingTheHolesShowsThePlantsAndBringsTheBucket()
     {
-        var play = Farm();
-        Fertilize(play);
-        Rake(play);
-        TapThrice(play, "tool_");
-        Sow(play);
-        TapThrice(play, "filling_tool_");
+        Farm(5);
         Assert.True(Play.GM.enter_loop);
         Assert.True(Play.Obj("plant_collider_6").GetComponent<BoxCollider>().enabled);
         Assert.True(Play.Obj("outer_p3").activeSelf);
@@ -103,13 +95,7 @@ public class FarmTests
     [Fact]
     public void WateringTheSixPlantsReleasesTheBugs()
     {
-        var play = Farm();
-        Fertilize(play);
-        Rake(play);
-        TapThrice(play, "tool_");
-        Sow(play);
-        TapThrice(play, "filling_tool_");
-        Water(play);
+        Farm(6);
         Assert.True(new[] { Play.GM.p1, Play.GM.p2, Play.GM.p3, Play.GM.p4, Play.GM.p5, Play.GM.p6, Play.GM.bug_bool }.All(p => p));
         Assert.True(Play.Obj("bugs").activeSelf);
         Assert.False(Play.Obj("water_bucket").activeSelf);
@@ -118,14 +104,7 @@ public class FarmTests
     [Fact]
     public void SprayingTheSixteenBugsBringsBackTheDiggerForPlanting()
     {
-        var play = Farm();
-        Fertilize(play);
-        Rake(play);
-        TapThrice(play, "tool_");
-        Sow(play);
-        TapThrice(play, "filling_tool_");
-        Water(play);
-        Spray(play);
+        Farm(7);
         Assert.All(Enumerable.Range(1, 16), k => Assert.Equal("Untagged", Play.Obj($"bug_{k}").tag));
         Assert.Equal((10, 1), (Play.GM.dig_count, Play.GM.countmud));
         Assert.True(Play.Obj("tool_2").activeSelf);
@@ -135,15 +114,7 @@ public class FarmTests
     [Fact]
     public void PlantingTheCornReadiesSixCornsForTheBasket()
     {
-        var play = Farm();
-        Fertilize(play);
-        Rake(play);
-        TapThrice(play, "tool_");
-        Sow(play);
-        TapThrice(play, "filling_tool_");
-        Water(play);
-        Spray(play);
-        TapThrice(play, "tool_");
+        Farm(8);
         Assert.Equal((33, 19), (Play.GM.dig_count, Play.GM.countmud));
         Assert.All(Enumerable.Range(1, 6), k => Assert.NotNull(Play.Obj($"corn_{k}").GetComponent<Drag4>()));
     }
@@ -151,20 +122,11 @@ public class FarmTests
     [Fact]
     public void SixCornsInTheBasketAndNextOpenTheScanScene()
     {
-        var play = Farm();
-        Fertilize(play);
-        Rake(play);
-        TapThrice(play, "tool_");
-        Sow(play);
-        TapThrice(play, "filling_tool_");
-        Water(play);
-        Spray(play);
-        TapThrice(play, "tool_");
+        var play = Farm(8);
         for (int k = 1; k <= 6; k++) play.Do($"drag corn_{k} basket1");
         Assert.Equal(0, Play.GM.corn_count);
         Assert.Equal(Play.Obj("basket1").transform.position, Play.Obj("corn_6").transform.position);
-        var lines = play.Do("wait 2", "click nxt_btn", "wait 4");
-        Assert.Equal(1, LoadingScene.SceneNumber);
-        Assert.Equal(new[] { "scene LoadingScene", "scene scan_work" }, lines.Where(l => l.StartsWith("scene")));
+        play.Do("wait 2");
+        play.Leaves(1, "scan_work", "nxt_btn");
     }
 }

@@ -47,9 +47,7 @@ public class FryFillTests
         play.Do("click panon", "wait 6", "click panon", "wait 4");
         Assert.Equal("cooked2", Play.Obj("chips8").GetComponent<SpriteRenderer>().sprite.name);
         Assert.Contains("effect star3", play.Do("click on", "wait 1"));
-        var lines = play.Do("click next", "wait 4");
-        Assert.Equal(6, LoadingScene.SceneNumber);
-        Assert.Equal(new[] { "scene LoadingScene", "scene suck" }, lines.Where(l => l.StartsWith("scene")));
+        play.Leaves(6, "suck");
     }
 
     [Fact]
@@ -60,9 +58,8 @@ public class FryFillTests
         for (int chip = 1; chip <= 15; chip++) play.Do($"drag chips{chip} empty", "wait 1.5");
         Assert.Equal(16, Play.GM.counter3);
         Assert.Equal("pipeoff", Play.Obj("on").GetComponent<tk2dButton>().ActionUp);
-        var lines = play.Do("click on", "wait 3", "click next", "wait 4");
-        Assert.Equal(7, LoadingScene.SceneNumber);
-        Assert.Equal(new[] { "scene LoadingScene", "scene filling" }, lines.Where(l => l.StartsWith("scene")));
+        play.Do("click on", "wait 3");
+        play.Leaves(7, "filling");
     }
 
     [Fact]
@@ -77,8 +74,6 @@ public class FryFillTests
         }
         Assert.Equal(3, Play.GM.g1);
         Assert.Contains("effect fire", play.Do("click beltbtn", "wait 2", "click beltbtn"));
-        var end = play.Do("click next", "wait 4");
-        Assert.Equal(8, LoadingScene.SceneNumber);
-        Assert.Equal(new[] { "scene LoadingScene", "scene airfillscene" }, end.Where(l => l.StartsWith("scene")));
+        play.Leaves(8, "airfillscene");
     }
 }

@@ -34,6 +34,14 @@ public class Play
         return lines;
     }
 
+    /// <summary>Presses the scene's next button: the loading screen opens the scene after this one.</summary>
+    public void Leaves(int number, string scene, string button = "next")
+    {
+        var lines = Do($"click {button}", "wait 4");
+        Assert.Equal(number, LoadingScene.SceneNumber);
+        Assert.Equal(new[] { "scene LoadingScene", "scene " + scene }, lines.Where(l => l.StartsWith("scene")));
+    }
+
     public static GameObject Obj(string name) => Engine.Lookup(name);
     public static GameManager GM => GameManager.Instance;
 }

@@ -28,9 +28,7 @@ public class ScanWashTests
         play.Do("click offbtn", "wait 3");
         Assert.Equal((3, 5), (Play.GM.count, Play.GM.count1));
         Assert.Equal(43.1f, Play.Obj("belt2").transform.localPosition.x, 3);
-        var lines = play.Do("click next", "wait 4");
-        Assert.Equal(2, LoadingScene.SceneNumber);
-        Assert.Equal(new[] { "scene LoadingScene", "scene wash_potatoes" }, lines.Where(l => l.StartsWith("scene")));
+        play.Leaves(2, "wash_potatoes");
     }
 
     static void Wash(Play play) => play.Do("click beltbtn", "wait 2", "click beltbtn", "click on1", "click on", "wait 9");
@@ -46,8 +44,6 @@ public class ScanWashTests
         Assert.True(Play.Obj("dirt9").GetComponent<SpriteRenderer>().color.a <= 0);
         var lines = play.Do("click offbtn", "click beltbtn", "wait 2");
         Assert.Contains("effect fire", lines);
-        lines = play.Do("click next", "wait 4");
-        Assert.Equal(3, LoadingScene.SceneNumber);
-        Assert.Equal(new[] { "scene LoadingScene", "scene cut_scene" }, lines.Where(l => l.StartsWith("scene")));
+        play.Leaves(3, "cut_scene");
     }
 }

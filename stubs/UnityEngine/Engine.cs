@@ -20,7 +20,6 @@ namespace UnityEngine
         public static Action<string> BuildScene;
         /// <summary>Scene names by build index; set by the host.</summary>
         public static string[] BuildOrder = new string[0];
-        public static string LoadedScene { get; private set; }
         internal static int loadedIndex;
 
         static long frame;
@@ -159,7 +158,6 @@ namespace UnityEngine
             namesHad.Clear();
             foreach (var obj in objects) namesHad.Add(obj.name);
             invokes.Clear();
-            LoadedScene = name;
             loadedIndex = Array.IndexOf(BuildOrder, name);
             Print($"scene {name}");
             BuildScene?.Invoke(name);
