@@ -157,7 +157,6 @@ namespace UnityEngine
             foreach (var obj in objects.Where(o => o.transform.parent == null && !kept.Contains(o)).ToList()) DestroyNow(obj);
             namesHad.Clear();
             foreach (var obj in objects) namesHad.Add(obj.name);
-            invokes.Clear();
             loadedIndex = Array.IndexOf(BuildOrder, name);
             Print($"scene {name}");
             BuildScene?.Invoke(name);
