@@ -226,7 +226,6 @@ ch2 btn=eatchips2 -Animator",
                 var xy = text.Split('/').Select(v => float.Parse(v, CultureInfo.InvariantCulture)).ToArray();
                 return new Vector3(xy[0], xy[1]);
             }
-            if (type == typeof(Transform)) return Get(text).transform;
             if (typeof(Component).IsAssignableFrom(type)) return Part(Get(text), type);
             return Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
         }
