@@ -2,8 +2,8 @@
 // table per scene. A line is NAMES then what the objects hold:
 //   NAMES        a name, "a quoted one", with {1..3} standing for 1, 2, 3, and commas between names
 //   +Type        adds a component (a game script or an engine one); .field=VALUE then sets its field,
-//                VALUE being names (objects, their components or their array), a sprite name, a number
-//                or x/y for a vector
+//                VALUE being names (objects, their components or their array), a sprite name or x/y
+//                for a vector
 //   -Type        the object's component of that type starts disabled
 //   #tag ^parent tag, parent (world position kept);  off: the object starts inactive
 //   col, trig    a box collider, a trigger one
@@ -226,8 +226,7 @@ ch2 btn=eatchips2 -Animator",
                 var xy = text.Split('/').Select(v => float.Parse(v, CultureInfo.InvariantCulture)).ToArray();
                 return new Vector3(xy[0], xy[1]);
             }
-            if (typeof(Component).IsAssignableFrom(type)) return Part(Get(text), type);
-            return Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
+            return Part(Get(text), type);
         }
 
         foreach (var line in table.Split('\n').Where(l => l.Trim().Length > 0))
