@@ -15,8 +15,9 @@ public class Drag : MonoBehaviour
 	private Vector3 offset;
 	void OnMouseDown()
 	{
-		// screenPoint is never assigned, so z is 0; the offset keeps the grab point under the
-		// cursor instead of snapping the object's centre to it.
+		// screenPoint holds the object's depth from the camera; the offset keeps the grab point under
+		// the cursor instead of snapping the object's centre to it.
+		screenPoint = Camera.main.WorldToScreenPoint(gameObject.transform.position);
 		offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
 		Cursor.visible = false;	
 		if(ActionDownEvent != null)

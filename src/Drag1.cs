@@ -13,6 +13,7 @@ public class Drag1 : MonoBehaviour
 	void OnMouseDown()
 	{
 		// Same offset rule as Drag: the grab point stays under the cursor.
+		screenPoint = Camera.main.WorldToScreenPoint(gameObject.transform.position);
 		offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
 		Cursor.visible = false;	
 		if(ActionDownEvent != null)

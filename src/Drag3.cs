@@ -12,6 +12,7 @@ public class Drag3 : MonoBehaviour
 	private Vector3 offset;
 	void OnMouseDown()
 	{
+		screenPoint = Camera.main.WorldToScreenPoint(gameObject.transform.position);
 		offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
 		Cursor.visible = false;	
         // Unlike Drag and Drag1, the start position is stored before ActionDownEvent, so listeners

@@ -16,6 +16,8 @@ public class Drag4 : MonoBehaviour
 	
 	void OnMouseDown()
 	{
+		// The tool's depth from the camera, so the cursor maps to the tool's plane.
+		screenPoint = Camera.main.WorldToScreenPoint(gameObject.transform.position);
 		// Keeps the gap between the grab point and the object's origin, so the tool does not jump
 		// to centre on the cursor.
 		offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));

@@ -176,7 +176,7 @@ public class cut_scene : MonoBehaviour {
 		
 		// Resets the shared state when the scene loads, because GameManager.Instance is a
 		// singleton. p = 1 makes stop1 and switchonmachine start at "potato1"; the belt handlers
-		// then raise p to 2, 3, 4 and 5.
+		// then raise p to 2, 3, 4, 5 and 6.
 		GameManager.Instance.i=1;  
 		GameManager.Instance.j=1;  
 		GameManager.Instance.k=1;   
@@ -318,8 +318,8 @@ public class cut_scene : MonoBehaviour {
 		StartCoroutine("delay");
 	} 
 	/// <summary>
-	/// Last run, set by offp5. It does not change p, which stays at 5, and it plays the finishing
-	/// particles.
+	/// Last run, set by offp5. It sets p = 6, so stop1 re-arms no potato, and it plays the
+	/// finishing particles.
 	/// </summary>
 	public void beltmovement5()
 	{    
@@ -342,6 +342,7 @@ public class cut_scene : MonoBehaviour {
 		GameObject.Find("hit").GetComponent<ParticleSystem>().Play();
 		GameObject.Find("fire").GetComponent<ParticleSystem>().Play();
 		GameObject.Find("star3").GetComponent<ParticleSystem>().Play();
+		GameManager.Instance.p=6;
 		StartCoroutine("delay");
 	}  
 	

@@ -216,8 +216,11 @@ public class fill_collision : MonoBehaviour {
 
 		GameObject.Find("b2").transform.localPosition = (Vector2) new Vector2(1.72f,3.75f);
 		GameObject.Find("b3").transform.localPosition = (Vector2) new Vector2(1.72f,4.18f);
-		// Nothing stops a running loop before this call. Another qualifying collision while a loop
-		// is active starts a second loop, which speeds up how fast game is counted.
+		// A loop already running on any of the round's three packages is stopped first, so another
+		// qualifying collision does not start a second loop that counts game twice as fast.
+		GameObject.Find ("c11").GetComponent<fill_collision>().StopCoroutine("againcollide");
+		GameObject.Find ("c11a").GetComponent<fill_collision>().StopCoroutine("againcollide");
+		GameObject.Find ("c11b").GetComponent<fill_collision>().StopCoroutine("againcollide");
 		StartCoroutine("againcollide");
 		}
 if(this.gameObject.transform.tag=="f3"&&col.transform.tag=="f2" )
@@ -241,6 +244,9 @@ if(this.gameObject.transform.tag=="f3"&&col.transform.tag=="f2" )
 			
 			GameObject.Find("b2").transform.localPosition = (Vector2) new Vector2(1.72f,3.75f);
 			GameObject.Find("b3").transform.localPosition = (Vector2) new Vector2(1.72f,4.18f);
+		GameObject.Find ("c12").GetComponent<fill_collision>().StopCoroutine("againcollide1");
+		GameObject.Find ("c12a").GetComponent<fill_collision>().StopCoroutine("againcollide1");
+		GameObject.Find ("c12b").GetComponent<fill_collision>().StopCoroutine("againcollide1");
 		StartCoroutine("againcollide1");
 		}
 if(this.gameObject.transform.tag=="f4"&&col.transform.tag=="f2" )
@@ -264,6 +270,9 @@ if(this.gameObject.transform.tag=="f4"&&col.transform.tag=="f2" )
 			
 			GameObject.Find("b2").transform.localPosition = (Vector2) new Vector2(1.72f,3.75f);
 			GameObject.Find("b3").transform.localPosition = (Vector2) new Vector2(1.72f,4.18f);
+		GameObject.Find ("c13").GetComponent<fill_collision>().StopCoroutine("againcollide2");
+		GameObject.Find ("c13a").GetComponent<fill_collision>().StopCoroutine("againcollide2");
+		GameObject.Find ("c13b").GetComponent<fill_collision>().StopCoroutine("againcollide2");
 		StartCoroutine("againcollide2");
 		}
 	}

@@ -278,7 +278,7 @@ public class scan_work : MonoBehaviour
     {
         Debug.Log("switchoff3");
         GameObject.Find("btnsound").GetComponent<AudioSource>().Play();
-        GameObject.Find("machinesound").GetComponent<AudioSource>().Stop();
+        GameObject.Find("machinesound").GetComponent<AudioSource>().Play();
         GameObject.Find("potato1").GetComponent<SpriteRenderer>().enabled = true;
         GameObject.Find("potato2").GetComponent<SpriteRenderer>().enabled = true;
         GameObject.Find("potato3").GetComponent<SpriteRenderer>().enabled = true;

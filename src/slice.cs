@@ -288,6 +288,7 @@ public class slice : MonoBehaviour {
     {
         GameObject.Find("btnsound").GetComponent<AudioSource>().Play();
         GameObject.Find("hit1").GetComponent<ParticleSystem>().Play();
+        GameObject.Find("onbtn1").GetComponent<tk2dButton>().enabled = false;
         GameObject.Find("msound").GetComponent<AudioSource>().Play();
         iTween.MoveTo(GameObject.Find("machine1"), iTween.Hash("y", 1.6f, "time", 1f, "islocal", true, "easetype", iTween.EaseType.linear, "OnComplete", "on1", "OnCompleteTarget", gameObject));
         GameObject.Find("hand14").transform.localPosition = new Vector2(0.22f, 2.39f);

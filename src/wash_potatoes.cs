@@ -320,9 +320,9 @@ public class wash_potatoes : MonoBehaviour
         {
             iTween.Stop(wheels[a]);
         }
-        // In round one colrdec is still false, so this enables the shower button and points the
-        // hand at it.
-        if (GameManager.Instance.colrdec == false)
+        // Only in round one are colrdec, colrdec1 and a2 all false, so only then does this enable
+        // the shower button and point the hand at it.
+        if (GameManager.Instance.colrdec == false && GameManager.Instance.colrdec1 == false && GameManager.Instance.a2 == false)
         {
             GameObject.Find("onbtn").GetComponent<tk2dButton>().enabled = true;
             GameObject.Find("hand3").transform.localPosition = new Vector2(-1.6f, 3.1f);

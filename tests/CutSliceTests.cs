@@ -26,11 +26,13 @@ public class CutSliceTests
         play.Leaves(4, "slice");
     }
 
-    // Loads the three machines, then feeds each needle machine its sixteen pieces.
+    // Loads the three machines (a second tap on a lowering machine is ignored), then feeds each
+    // needle machine its sixteen pieces.
     static void Stage(Play play, string first, string second, string third)
     {
-        play.Do("click beltbtn", "wait 2", "click beltbtn", "click onbtn1", "click onbtn2", "click onbtn3", "wait 3",
-            "click onbtn1", "click onbtn2", "click onbtn3", "wait 1");
+        play.Do("click beltbtn", "wait 2", "click beltbtn");
+        Assert.Single(play.Do("click onbtn1", "wait 0.5", "click onbtn1"), "effect hit1");
+        play.Do("click onbtn2", "click onbtn3", "wait 3", "click onbtn1", "click onbtn2", "click onbtn3", "wait 1");
         for (int piece = 1; piece <= 16; piece++) play.Do("click on1", $"drag {first}{piece} needle", $"drag {second}{piece} needle", "wait 1.2");
         for (int piece = 1; piece <= 16; piece++) play.Do("click on2", $"drag {third}{piece} needle2", "wait 1.2");
     }

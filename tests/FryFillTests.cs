@@ -68,7 +68,7 @@ public class FryFillTests
         var play = new Play("filling");
         foreach (var (package, passes) in new[] { ("c11", 51), ("c12", 31), ("c13", 31) })
         {
-            var lines = play.Do("click beltbtn", "wait 2", "click beltbtn", "click onbtn1", "click onbtn2", "click onbtn3", $"drag c1 {package}", "wait 55");
+            var lines = play.Do("click beltbtn", "wait 2", "click beltbtn", "click onbtn1", "click onbtn2", "click onbtn3", $"drag c1 {package}", "wait 5", $"drag a1 {package}a", "wait 50");
             Assert.Equal(Enumerable.Range(1, passes).Select(n => $"log {n}"), lines.Where(l => Regex.IsMatch(l, @"^log \d+$")));
             play.Do("click onbtn1", "click onbtn2", "click onbtn3");
         }

@@ -48,5 +48,6 @@ public class RuleTests
         var play = new Play();
         Assert.DoesNotContain("sound bgsound", play.Do("load main_scene", "load mainscene"));
         Assert.True(Play.Obj("bgsound").GetComponent<AudioSource>().isPlaying);
+        Assert.Single(Engine.All, o => o.name == "bgsound");
     }
 }

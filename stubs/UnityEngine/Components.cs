@@ -70,6 +70,7 @@ namespace UnityEngine
         public static Camera main =>
             (Engine.All.FirstOrDefault(o => o.tag == "MainCamera") ?? new GameObject("Main Camera") { tag = "MainCamera" }).GetComponent<Camera>();
         public Vector3 ScreenToWorldPoint(Vector3 position) => position;
+        public Vector3 WorldToScreenPoint(Vector3 position) => position;
     }
 
     public static class Input

@@ -96,9 +96,9 @@ namespace UnityEngine
                 if (Call(script, name, arg) is IEnumerator routine) StartCoroutine(script, routine);
         }
 
-        internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
+        internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine, string method = null)
         {
-            var co = new Coroutine { owner = owner, routine = routine, stopped = !owner.gameObject.activeInHierarchy };
+            var co = new Coroutine { owner = owner, routine = routine, method = method, stopped = !owner.gameObject.activeInHierarchy };
             coroutines.Add(co);
             Advance(co);
             return co;
@@ -117,6 +117,11 @@ namespace UnityEngine
         internal static void StopCoroutines(GameObject obj)
         {
             foreach (var co in coroutines) if (co.owner.gameObject == obj) co.stopped = true;
+        }
+
+        internal static void StopCoroutines(MonoBehaviour owner, string method)
+        {
+            foreach (var co in coroutines) if (co.owner == owner && co.method == method) co.stopped = true;
         }
 
         /// <summary>One frame: Start for scripts not yet started, Update, coroutines and invokes that are

@@ -15,6 +15,10 @@ namespace UnityEngine
 
         public static void Destroy(Object obj) { if (obj != null) Engine.destroyQueue.Add(obj); }
         public static void DontDestroyOnLoad(Object obj) => Engine.kept.Add(obj is Component c ? c.gameObject : (GameObject)obj);
+
+        // As in Unity, a destroyed object compares equal to null.
+        public static bool operator ==(Object a, Object b) => (a is null || a.destroyed) ? (b is null || b.destroyed) : ReferenceEquals(a, b);
+        public static bool operator !=(Object a, Object b) => !(a == b);
     }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
@@ -97,7 +101,10 @@ namespace UnityEngine
         internal bool started;
 
         public Coroutine StartCoroutine(string methodName) =>
-            Engine.Call(this, methodName, null) is IEnumerator routine ? StartCoroutine(routine) : null;
+            Engine.Call(this, methodName, null) is IEnumerator routine ? Engine.StartCoroutine(this, routine, methodName) : null;
+
+        /// <summary>Stops this script's coroutines that were started by that name.</summary>
+        public void StopCoroutine(string methodName) => Engine.StopCoroutines(this, methodName);
 
         public Coroutine StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine);
 
@@ -109,6 +116,7 @@ namespace UnityEngine
     {
         internal MonoBehaviour owner;
         internal IEnumerator routine;
+        internal string method;
         internal double resumeAt;
         internal bool stopped;
     }
