@@ -141,8 +141,8 @@ public class eat : MonoBehaviour{
 	}
 	public void eatchips1(){
 				GameObject.Find("ch1").GetComponent<Animator>().enabled = true;
-				// The cast to Vector2 sets localPosition z to 0.
-				GameObject.Find("hand60").transform.localPosition = (Vector2) new Vector2(2.6f,-0.53f);
+				// Assigning a Vector2 sets localPosition z to 0.
+				GameObject.Find("hand60").transform.localPosition = new Vector2(2.6f,-0.53f);
 		}
 		public void eatchips2(){
 			GameObject.Find("ch2").GetComponent<Animator>().enabled = true;

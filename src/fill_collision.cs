@@ -61,28 +61,28 @@ public class fill_collision : MonoBehaviour {
 
 			// Each piece is put back at its start height, above the landing y of about 0.3. The
 			// vertical spacing between the pieces matches the staggered fall times.
-			GameObject.Find("c1").transform.localPosition = (Vector2) new Vector2(-2.29f,3.31f);
-			GameObject.Find("c2").transform.localPosition = (Vector2) new Vector2(-2.29f,3.91f);
+			GameObject.Find("c1").transform.localPosition = new Vector2(-2.29f,3.31f);
+			GameObject.Find("c2").transform.localPosition = new Vector2(-2.29f,3.91f);
 			
-			GameObject.Find("c3").transform.localPosition = (Vector2) new Vector2(-2.29f,4.3f);
+			GameObject.Find("c3").transform.localPosition = new Vector2(-2.29f,4.3f);
 
-			GameObject.Find("a1").transform.localPosition = (Vector2) new Vector2(-0.32f,3.31f);
-			GameObject.Find("a2").transform.localPosition = (Vector2) new Vector2(-0.32f,3.74f);
+			GameObject.Find("a1").transform.localPosition = new Vector2(-0.32f,3.31f);
+			GameObject.Find("a2").transform.localPosition = new Vector2(-0.32f,3.74f);
 
-			GameObject.Find("a3").transform.localPosition = (Vector2) new Vector2(-0.32f,4.21f);
+			GameObject.Find("a3").transform.localPosition = new Vector2(-0.32f,4.21f);
 
 
-			GameObject.Find("b1").transform.localPosition = (Vector2) new Vector2(1.72f,3.31f);
+			GameObject.Find("b1").transform.localPosition = new Vector2(1.72f,3.31f);
 
-			GameObject.Find("b2").transform.localPosition = (Vector2) new Vector2(1.72f,3.75f);
+			GameObject.Find("b2").transform.localPosition = new Vector2(1.72f,3.75f);
 			
-			GameObject.Find("b3").transform.localPosition = (Vector2) new Vector2(1.72f,4.18f);
+			GameObject.Find("b3").transform.localPosition = new Vector2(1.72f,4.18f);
 			GameObject.Find ("onbtn1").GetComponent<tk2dButton>().enabled = true;
 			// After the round, releasing onbtn1 routes to btn1off.
 			GameObject.Find ("onbtn1").GetComponent<tk2dButton>().ActionUp = "btn1off";
 			yield return new WaitForSeconds(0.5f);
 			GameObject.Find ("hand8").GetComponent<SpriteRenderer>().enabled = true;
-			GameObject.Find("hand8").transform.localPosition = (Vector2) new Vector2(-2.34f,2.7f);
+			GameObject.Find("hand8").transform.localPosition = new Vector2(-2.34f,2.7f);
 			// game is reset so that the next round counts from 0.
 			GameManager.Instance.game = 0;
 		}
@@ -116,26 +116,26 @@ public class fill_collision : MonoBehaviour {
 			GameObject.Find ("c12").GetComponent<BoxCollider>().enabled = false;
 			GameObject.Find ("c12a").GetComponent<BoxCollider>().enabled = false;
 			GameObject.Find ("c12b").GetComponent<BoxCollider>().enabled = false;
-			GameObject.Find("c1").transform.localPosition = (Vector2) new Vector2(-2.29f,3.31f);
-			GameObject.Find("c2").transform.localPosition = (Vector2) new Vector2(-2.29f,3.91f);
-			GameObject.Find("c3").transform.localPosition = (Vector2) new Vector2(-2.29f,4.3f);
+			GameObject.Find("c1").transform.localPosition = new Vector2(-2.29f,3.31f);
+			GameObject.Find("c2").transform.localPosition = new Vector2(-2.29f,3.91f);
+			GameObject.Find("c3").transform.localPosition = new Vector2(-2.29f,4.3f);
 			
-			GameObject.Find("a1").transform.localPosition = (Vector2) new Vector2(-0.32f,3.31f);
-			GameObject.Find("a2").transform.localPosition = (Vector2) new Vector2(-0.32f,3.74f);
-			GameObject.Find("a3").transform.localPosition = (Vector2) new Vector2(-0.32f,4.21f);
+			GameObject.Find("a1").transform.localPosition = new Vector2(-0.32f,3.31f);
+			GameObject.Find("a2").transform.localPosition = new Vector2(-0.32f,3.74f);
+			GameObject.Find("a3").transform.localPosition = new Vector2(-0.32f,4.21f);
 			
 			
-			GameObject.Find("b1").transform.localPosition = (Vector2) new Vector2(1.72f,3.31f);
+			GameObject.Find("b1").transform.localPosition = new Vector2(1.72f,3.31f);
 			
-			GameObject.Find("b2").transform.localPosition = (Vector2) new Vector2(1.72f,3.75f);
+			GameObject.Find("b2").transform.localPosition = new Vector2(1.72f,3.75f);
 			
-			GameObject.Find("b3").transform.localPosition = (Vector2) new Vector2(1.72f,4.18f);
+			GameObject.Find("b3").transform.localPosition = new Vector2(1.72f,4.18f);
 			yield return new WaitForSeconds(1.5f);
 
 			GameObject.Find ("onbtn1").GetComponent<tk2dButton>().enabled = true;
 			GameObject.Find ("onbtn1").GetComponent<tk2dButton>().ActionUp = "btn1off";
 			GameObject.Find ("hand8").GetComponent<SpriteRenderer>().enabled = true;
-			GameObject.Find("hand8").transform.localPosition = (Vector2) new Vector2(-2.34f,2.7f);
+			GameObject.Find("hand8").transform.localPosition = new Vector2(-2.34f,2.7f);
 			// game is reset so that the next round counts from 0.
 			GameManager.Instance.game = 0;
 		}
@@ -169,23 +169,23 @@ public class fill_collision : MonoBehaviour {
 			GameObject.Find ("c13a").GetComponent<BoxCollider>().enabled = false;
 			GameObject.Find ("c13b").GetComponent<BoxCollider>().enabled = false;
 
-			GameObject.Find("c1").transform.localPosition = (Vector2) new Vector2(-2.29f,3.31f);
-			GameObject.Find("c2").transform.localPosition = (Vector2) new Vector2(-2.29f,3.91f);
-			GameObject.Find("c3").transform.localPosition = (Vector2) new Vector2(-2.29f,4.3f);
+			GameObject.Find("c1").transform.localPosition = new Vector2(-2.29f,3.31f);
+			GameObject.Find("c2").transform.localPosition = new Vector2(-2.29f,3.91f);
+			GameObject.Find("c3").transform.localPosition = new Vector2(-2.29f,4.3f);
 			
-			GameObject.Find("a1").transform.localPosition = (Vector2) new Vector2(-0.32f,3.31f);
-			GameObject.Find("a2").transform.localPosition = (Vector2) new Vector2(-0.32f,3.74f);
-			GameObject.Find("a3").transform.localPosition = (Vector2) new Vector2(-0.32f,4.21f);
+			GameObject.Find("a1").transform.localPosition = new Vector2(-0.32f,3.31f);
+			GameObject.Find("a2").transform.localPosition = new Vector2(-0.32f,3.74f);
+			GameObject.Find("a3").transform.localPosition = new Vector2(-0.32f,4.21f);
 
-			GameObject.Find("b1").transform.localPosition = (Vector2) new Vector2(1.72f,3.31f);
-			GameObject.Find("b2").transform.localPosition = (Vector2) new Vector2(1.72f,3.75f);
-			GameObject.Find("b3").transform.localPosition = (Vector2) new Vector2(1.72f,4.18f);
+			GameObject.Find("b1").transform.localPosition = new Vector2(1.72f,3.31f);
+			GameObject.Find("b2").transform.localPosition = new Vector2(1.72f,3.75f);
+			GameObject.Find("b3").transform.localPosition = new Vector2(1.72f,4.18f);
 			yield return new WaitForSeconds(1.5f);
 			GameObject.Find ("onbtn1").GetComponent<tk2dButton>().enabled = true;
 			
 			GameObject.Find ("onbtn1").GetComponent<tk2dButton>().ActionUp = "btn1off";
 			GameObject.Find ("hand8").GetComponent<SpriteRenderer>().enabled = true;
-			GameObject.Find("hand8").transform.localPosition = (Vector2) new Vector2(-2.34f,2.7f);
+			GameObject.Find("hand8").transform.localPosition = new Vector2(-2.34f,2.7f);
 			GameManager.Instance.game = 0;
 		}
 	}
@@ -203,19 +203,19 @@ public class fill_collision : MonoBehaviour {
 		GameObject.Find("particle3").GetComponent<ParticleSystem>().Play();
 		// The chips are put back at their start positions before the loop starts, so the first
 		// fall begins from the top.
-		GameObject.Find("c1").transform.localPosition = (Vector2) new Vector2(-2.29f,3.31f);
-		GameObject.Find("c2").transform.localPosition = (Vector2) new Vector2(-2.29f,3.91f);
-		GameObject.Find("c3").transform.localPosition = (Vector2) new Vector2(-2.29f,4.3f);
+		GameObject.Find("c1").transform.localPosition = new Vector2(-2.29f,3.31f);
+		GameObject.Find("c2").transform.localPosition = new Vector2(-2.29f,3.91f);
+		GameObject.Find("c3").transform.localPosition = new Vector2(-2.29f,4.3f);
 
-		GameObject.Find("a1").transform.localPosition = (Vector2) new Vector2(-0.32f,3.31f);
-		GameObject.Find("a2").transform.localPosition = (Vector2) new Vector2(-0.32f,3.74f);
-		GameObject.Find("a3").transform.localPosition = (Vector2) new Vector2(-0.32f,4.21f);
+		GameObject.Find("a1").transform.localPosition = new Vector2(-0.32f,3.31f);
+		GameObject.Find("a2").transform.localPosition = new Vector2(-0.32f,3.74f);
+		GameObject.Find("a3").transform.localPosition = new Vector2(-0.32f,4.21f);
 
 
-		GameObject.Find("b1").transform.localPosition = (Vector2) new Vector2(1.72f,3.31f);
+		GameObject.Find("b1").transform.localPosition = new Vector2(1.72f,3.31f);
 
-		GameObject.Find("b2").transform.localPosition = (Vector2) new Vector2(1.72f,3.75f);
-		GameObject.Find("b3").transform.localPosition = (Vector2) new Vector2(1.72f,4.18f);
+		GameObject.Find("b2").transform.localPosition = new Vector2(1.72f,3.75f);
+		GameObject.Find("b3").transform.localPosition = new Vector2(1.72f,4.18f);
 		// A loop already running on any of the round's three packages is stopped first, so another
 		// qualifying collision does not start a second loop that counts game twice as fast.
 		GameObject.Find ("c11").GetComponent<fill_collision>().StopCoroutine("againcollide");
@@ -230,20 +230,20 @@ if(this.gameObject.transform.tag=="f3"&&col.transform.tag=="f2" )
 		GameObject.Find("particle3").GetComponent<ParticleSystem>().Play();
 		GameObject.Find("particle1").GetComponent<ParticleSystem>().Play();
 		GameObject.Find("particle2").GetComponent<ParticleSystem>().Play();
-			GameObject.Find("c1").transform.localPosition = (Vector2) new Vector2(-2.29f,3.31f);
-			GameObject.Find("c2").transform.localPosition = (Vector2) new Vector2(-2.29f,3.91f);
-			GameObject.Find("c3").transform.localPosition = (Vector2) new Vector2(-2.29f,4.3f);
+			GameObject.Find("c1").transform.localPosition = new Vector2(-2.29f,3.31f);
+			GameObject.Find("c2").transform.localPosition = new Vector2(-2.29f,3.91f);
+			GameObject.Find("c3").transform.localPosition = new Vector2(-2.29f,4.3f);
 			
 			
-			GameObject.Find("a1").transform.localPosition = (Vector2) new Vector2(-0.32f,3.31f);
-			GameObject.Find("a2").transform.localPosition = (Vector2) new Vector2(-0.32f,3.74f);
-			GameObject.Find("a3").transform.localPosition = (Vector2) new Vector2(-0.32f,4.21f);
+			GameObject.Find("a1").transform.localPosition = new Vector2(-0.32f,3.31f);
+			GameObject.Find("a2").transform.localPosition = new Vector2(-0.32f,3.74f);
+			GameObject.Find("a3").transform.localPosition = new Vector2(-0.32f,4.21f);
 			
 			
-			GameObject.Find("b1").transform.localPosition = (Vector2) new Vector2(1.72f,3.31f);
+			GameObject.Find("b1").transform.localPosition = new Vector2(1.72f,3.31f);
 			
-			GameObject.Find("b2").transform.localPosition = (Vector2) new Vector2(1.72f,3.75f);
-			GameObject.Find("b3").transform.localPosition = (Vector2) new Vector2(1.72f,4.18f);
+			GameObject.Find("b2").transform.localPosition = new Vector2(1.72f,3.75f);
+			GameObject.Find("b3").transform.localPosition = new Vector2(1.72f,4.18f);
 		GameObject.Find ("c12").GetComponent<fill_collision>().StopCoroutine("againcollide1");
 		GameObject.Find ("c12a").GetComponent<fill_collision>().StopCoroutine("againcollide1");
 		GameObject.Find ("c12b").GetComponent<fill_collision>().StopCoroutine("againcollide1");
@@ -256,20 +256,20 @@ if(this.gameObject.transform.tag=="f4"&&col.transform.tag=="f2" )
 		GameObject.Find("particle1").GetComponent<ParticleSystem>().Play();
 		GameObject.Find("particle2").GetComponent<ParticleSystem>().Play();
 		GameObject.Find("particle3").GetComponent<ParticleSystem>().Play();
-			GameObject.Find("c1").transform.localPosition = (Vector2) new Vector2(-2.29f,3.31f);
-			GameObject.Find("c2").transform.localPosition = (Vector2) new Vector2(-2.29f,3.91f);
-			GameObject.Find("c3").transform.localPosition = (Vector2) new Vector2(-2.29f,4.3f);
+			GameObject.Find("c1").transform.localPosition = new Vector2(-2.29f,3.31f);
+			GameObject.Find("c2").transform.localPosition = new Vector2(-2.29f,3.91f);
+			GameObject.Find("c3").transform.localPosition = new Vector2(-2.29f,4.3f);
 			
 			
-			GameObject.Find("a1").transform.localPosition = (Vector2) new Vector2(-0.32f,3.31f);
-			GameObject.Find("a2").transform.localPosition = (Vector2) new Vector2(-0.32f,3.74f);
-			GameObject.Find("a3").transform.localPosition = (Vector2) new Vector2(-0.32f,4.21f);
+			GameObject.Find("a1").transform.localPosition = new Vector2(-0.32f,3.31f);
+			GameObject.Find("a2").transform.localPosition = new Vector2(-0.32f,3.74f);
+			GameObject.Find("a3").transform.localPosition = new Vector2(-0.32f,4.21f);
 			
 			
-			GameObject.Find("b1").transform.localPosition = (Vector2) new Vector2(1.72f,3.31f);
+			GameObject.Find("b1").transform.localPosition = new Vector2(1.72f,3.31f);
 			
-			GameObject.Find("b2").transform.localPosition = (Vector2) new Vector2(1.72f,3.75f);
-			GameObject.Find("b3").transform.localPosition = (Vector2) new Vector2(1.72f,4.18f);
+			GameObject.Find("b2").transform.localPosition = new Vector2(1.72f,3.75f);
+			GameObject.Find("b3").transform.localPosition = new Vector2(1.72f,4.18f);
 		GameObject.Find ("c13").GetComponent<fill_collision>().StopCoroutine("againcollide2");
 		GameObject.Find ("c13a").GetComponent<fill_collision>().StopCoroutine("againcollide2");
 		GameObject.Find ("c13b").GetComponent<fill_collision>().StopCoroutine("againcollide2");
