@@ -86,8 +86,8 @@ iTween.MoveTo(GameObject.Find("skip_btn"), iTween.Hash("x", 3.4f,"easetype",iTwe
 				  iTween.Stop(GameObject.Find("hand20"));
 				  // Removing the drag script and collider first stops the player moving the
 				  // scissor and stops it firing this trigger again during the cut.
-				  UnityEngine.Object.Destroy(this.gameObject.GetComponent<Drag4>());
-				  UnityEngine.Object.Destroy(this.gameObject.GetComponent<BoxCollider>());
+				  Destroy(this.gameObject.GetComponent<Drag4>());
+				  Destroy(this.gameObject.GetComponent<BoxCollider>());
 				  this.gameObject.GetComponent<Animator>().enabled=true;
 				  iTween.MoveTo(this.gameObject,iTween.Hash("position",new Vector3(-0.134f, 1.018f, 0.0f),"easetype",iTween.EaseType.linear,"delay",0.5f,"islocal",true));
 				  // The delays chain the two moves: the first starts at 0.5 s, the second at 1 s
@@ -107,8 +107,8 @@ iTween.MoveTo(GameObject.Find("skip_btn"), iTween.Hash("x", 3.4f,"easetype",iTwe
 
 			  else if(col.gameObject.transform.name == "seed_packet_1") {
 				  GameObject.Find("scisrsound").GetComponent<AudioSource>().Play();
-				  UnityEngine.Object.Destroy(this.gameObject.GetComponent<Drag4>());
-				  UnityEngine.Object.Destroy(this.gameObject.GetComponent<BoxCollider>());
+				  Destroy(this.gameObject.GetComponent<Drag4>());
+				  Destroy(this.gameObject.GetComponent<BoxCollider>());
 				  this.gameObject.GetComponent<Animator>().enabled=true;
 				  iTween.MoveTo(this.gameObject,iTween.Hash("position",new Vector3(-0.134f, 1.018f, 0.0f),"easetype",iTween.EaseType.linear,"delay",0.5f,"islocal",true));
 				  iTween.MoveTo(this.gameObject,iTween.Hash("position",new Vector3(0.28f,1.63f, 0.0f),"easetype",iTween.EaseType.linear,"time",3,"islocal",true,"delay",1));
@@ -243,8 +243,8 @@ iTween.MoveTo(GameObject.Find("skip_btn"), iTween.Hash("x", 3.4f,"easetype",iTwe
 			  GameObject.Find("sp1").GetComponent<ParticleSystem>().Play();
 			  // The corn loses its drag and collider so it stays in the basket and is counted only
 			  // once.
-			  UnityEngine.Object.Destroy(col.gameObject.GetComponent<Drag4>());
-			  UnityEngine.Object.Destroy(col.gameObject.GetComponent<BoxCollider>());
+			  Destroy(col.gameObject.GetComponent<Drag4>());
+			  Destroy(col.gameObject.GetComponent<BoxCollider>());
 			  col.gameObject.GetComponent<Animator>().enabled = false;
 			  // Raised sorting order draws the corn in front of the basket.
 			  col.gameObject.GetComponent<SpriteRenderer>().sortingOrder = 15;

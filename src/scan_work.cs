@@ -85,7 +85,7 @@ public class scan_work : MonoBehaviour
         // Every belt move targets an absolute local x, not a distance, so the targets have to
         // increase in the order the handlers are chained. Here it goes 2.69, then 10.39 in
         // movebelt, then 16.9, 25.2 and 34.85. Each step takes 2.5 seconds.
-        iTween.MoveTo(GameObject.Find("belt2"), iTween.Hash("x", 2.69, "y", 0.63f, "time", 2.5f, "islocal", true, "easetype", iTween.EaseType.linear, "OnComplete", "stop1", "OnCompleteTarget", base.gameObject));
+        iTween.MoveTo(GameObject.Find("belt2"), iTween.Hash("x", 2.69, "y", 0.63f, "time", 2.5f, "islocal", true, "easetype", iTween.EaseType.linear, "OnComplete", "stop1", "OnCompleteTarget", gameObject));
     }
 
     public void switchonbtn1()
@@ -116,7 +116,7 @@ public class scan_work : MonoBehaviour
         GameObject.Find("beltbtn").GetComponent<tk2dButton>().enabled = false;
         // stop2 runs on this object once the move completes. It looks the method up by name, so
         // renaming it breaks the callback.
-        iTween.MoveTo(GameObject.Find("belt2"), iTween.Hash("x", 16.9, "y", 0.63f, "time", 2.5f, "islocal", true, "easetype", iTween.EaseType.linear, "OnComplete", "stop2", "OnCompleteTarget", base.gameObject));
+        iTween.MoveTo(GameObject.Find("belt2"), iTween.Hash("x", 16.9, "y", 0.63f, "time", 2.5f, "islocal", true, "easetype", iTween.EaseType.linear, "OnComplete", "stop2", "OnCompleteTarget", gameObject));
     }
 
     public void switchonbtn2()
@@ -140,7 +140,7 @@ public class scan_work : MonoBehaviour
         }
 
         GameObject.Find("beltbtn").GetComponent<tk2dButton>().enabled = false;
-        iTween.MoveTo(GameObject.Find("belt2"), iTween.Hash("x", 34.85, "y", 0.63f, "time", 2.5f, "islocal", true, "easetype", iTween.EaseType.linear, "OnComplete", "stop2", "OnCompleteTarget", base.gameObject));
+        iTween.MoveTo(GameObject.Find("belt2"), iTween.Hash("x", 34.85, "y", 0.63f, "time", 2.5f, "islocal", true, "easetype", iTween.EaseType.linear, "OnComplete", "stop2", "OnCompleteTarget", gameObject));
     }
 
     /// <summary>
@@ -293,7 +293,7 @@ public class scan_work : MonoBehaviour
         GameObject.Find("beltbtn").GetComponent<tk2dButton>().enabled = false;
         // This target of 32.632 lies below the 34.85 used by switchonbtn2. Which batch ends up
         // under the scanner depends on where the potatoes were placed in the count1 == 5 branch.
-        iTween.MoveTo(GameObject.Find("belt2"), iTween.Hash("x", 32.632, "y", 0.63f, "time", 2.5f, "islocal", true, "easetype", iTween.EaseType.linear, "OnComplete", "stop2", "OnCompleteTarget", base.gameObject));
+        iTween.MoveTo(GameObject.Find("belt2"), iTween.Hash("x", 32.632, "y", 0.63f, "time", 2.5f, "islocal", true, "easetype", iTween.EaseType.linear, "OnComplete", "stop2", "OnCompleteTarget", gameObject));
     }
 
     /// <summary>
@@ -467,7 +467,7 @@ public class scan_work : MonoBehaviour
             iTween.RotateBy(wheels[i], iTween.Hash("z", 100, "time", 1, "islocal", true, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong));
         }
 
-        iTween.MoveTo(GameObject.Find("belt2"), iTween.Hash("x", 10.39, "y", 0.63f, "time", 2.5f, "islocal", true, "easetype", iTween.EaseType.linear, "OnComplete", "stop1", "OnCompleteTarget", base.gameObject));
+        iTween.MoveTo(GameObject.Find("belt2"), iTween.Hash("x", 10.39, "y", 0.63f, "time", 2.5f, "islocal", true, "easetype", iTween.EaseType.linear, "OnComplete", "stop1", "OnCompleteTarget", gameObject));
     }
 
     /// <summary>
@@ -488,7 +488,7 @@ public class scan_work : MonoBehaviour
             iTween.RotateBy(wheels[i], iTween.Hash("z", 100, "time", 1, "islocal", true, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong));
         }
 
-        iTween.MoveTo(GameObject.Find("belt2"), iTween.Hash("x", 25.2, "y", 0.63f, "time", 2.5f, "islocal", true, "easetype", iTween.EaseType.linear, "OnComplete", "stop1", "OnCompleteTarget", base.gameObject));
+        iTween.MoveTo(GameObject.Find("belt2"), iTween.Hash("x", 25.2, "y", 0.63f, "time", 2.5f, "islocal", true, "easetype", iTween.EaseType.linear, "OnComplete", "stop1", "OnCompleteTarget", gameObject));
     }
 
     /// <summary>
