@@ -14,19 +14,18 @@ public class particle_trigger : MonoBehaviour {
 		
 	}
     /// <summary>
-    /// Despite its name, ps is the object the particle hit, not the particle system. Only objects
-    /// tagged "fertilizer" react.
+    /// Only objects tagged "fertilizer" react.
     /// </summary>
-    void OnParticleCollision(GameObject ps)
+    void OnParticleCollision(GameObject other)
     {
-        if (ps.gameObject.transform.tag == "fertilizer")
+        if (other.gameObject.transform.tag == "fertilizer")
         {
 
             GameObject.Find("f-fall").GetComponent<AudioSource>().Play();
-            iTween.ScaleTo(ps.gameObject, iTween.Hash("scale", new Vector3(1.5f, 1.5f, 0f), "time", 0.5f, "easetype",
+            iTween.ScaleTo(other.gameObject, iTween.Hash("scale", new Vector3(1.5f, 1.5f, 0f), "time", 0.5f, "easetype",
                 iTween.EaseType.linear));
             // Making the collider a trigger stops the grown item from blocking physics bodies.
-            ps.gameObject.GetComponent<BoxCollider>().isTrigger = true;
+            other.gameObject.GetComponent<BoxCollider>().isTrigger = true;
             // Every hit adds 0.004, so 250 hits fill the bar from 0 to 1.
             GameObject.Find("Image").GetComponent<Image>().fillAmount += 0.004f;
         }

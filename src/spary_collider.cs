@@ -35,21 +35,18 @@ public class spary_collider : MonoBehaviour {
 
 	}
 
-	/// <summary>
-	/// The parameter ps hides the ps field; here it is the object the particles struck.
-	/// </summary>
-	void OnParticleCollision(GameObject ps)
+	void OnParticleCollision(GameObject other)
 	{
 		
-		if (ps.gameObject.transform.tag == "bugs") {
+		if (other.gameObject.transform.tag == "bugs") {
 
 
 
 			// Removing the collider and turning on gravity makes the bug drop. Clearing the tag
 			// both stops later hits from repeating this and marks the bug as fallen for Update.
-			Destroy(ps.gameObject.GetComponent<BoxCollider>());
-			ps.gameObject.GetComponent<Rigidbody>().useGravity=true;
-			ps.gameObject.tag="Untagged";
+			Destroy(other.gameObject.GetComponent<BoxCollider>());
+			other.gameObject.GetComponent<Rigidbody>().useGravity=true;
+			other.gameObject.tag="Untagged";
 			Debug.Log ("bugs");
 			GameObject.Find("drop").GetComponent<AudioSource>().Stop();
 

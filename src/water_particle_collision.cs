@@ -90,13 +90,9 @@ public class water_particle_collision : MonoBehaviour
 
     }
 
-    /// <summary>
-    /// The parameter is the object hit, not the particle system, and it hides the field of the same
-    /// name.
-    /// </summary>
-    void OnParticleCollision(GameObject ps)
+    void OnParticleCollision(GameObject other)
     {
-        if (ps.gameObject.transform.name == "plant_collider")
+        if (other.gameObject.transform.name == "plant_collider")
         {
             Vector3 tempscale = GameObject.Find("plant_1").transform.localScale;
             // Each hit adds 0.003 to every scale axis, so a plant reaching the 0.95 threshold from
@@ -106,35 +102,35 @@ public class water_particle_collision : MonoBehaviour
             // UI Image, so it cannot pass 1.
             GameObject.Find("Image_p1").GetComponent<UnityEngine.UI.Image>().fillAmount += 0.003f;
         }
-        else if (ps.gameObject.transform.name == "plant_collider_2")
+        else if (other.gameObject.transform.name == "plant_collider_2")
         {
 
             Vector3 tempscale = GameObject.Find("plant_2").transform.localScale;
             GameObject.Find("plant_2").transform.localScale = new Vector3(tempscale.x + 0.003f, tempscale.y + 0.003f, tempscale.z + 0.003f);
             GameObject.Find("Image_p2").GetComponent<UnityEngine.UI.Image>().fillAmount += 0.003f;
         }
-        else if (ps.gameObject.transform.name == "plant_collider_3")
+        else if (other.gameObject.transform.name == "plant_collider_3")
         {
 
             Vector3 tempscale = GameObject.Find("plant_3").transform.localScale;
             GameObject.Find("plant_3").transform.localScale = new Vector3(tempscale.x + 0.003f, tempscale.y + 0.003f, tempscale.z + 0.003f);
             GameObject.Find("Image_p3").GetComponent<UnityEngine.UI.Image>().fillAmount += 0.003f;
         }
-        else if (ps.gameObject.transform.name == "plant_collider_4")
+        else if (other.gameObject.transform.name == "plant_collider_4")
         {
 
             Vector3 tempscale = GameObject.Find("plant_4").transform.localScale;
             GameObject.Find("plant_4").transform.localScale = new Vector3(tempscale.x + 0.003f, tempscale.y + 0.003f, tempscale.z + 0.003f);
             GameObject.Find("Image_p4").GetComponent<UnityEngine.UI.Image>().fillAmount += 0.003f;
         }
-        else if (ps.gameObject.transform.name == "plant_collider_5")
+        else if (other.gameObject.transform.name == "plant_collider_5")
         {
 
             Vector3 tempscale = GameObject.Find("plant_5").transform.localScale;
             GameObject.Find("plant_5").transform.localScale = new Vector3(tempscale.x + 0.003f, tempscale.y + 0.003f, tempscale.z + 0.003f);
             GameObject.Find("Image_p5").GetComponent<UnityEngine.UI.Image>().fillAmount += 0.003f;
         }
-        else if (ps.gameObject.transform.name == "plant_collider_6")
+        else if (other.gameObject.transform.name == "plant_collider_6")
         {
 
             Vector3 tempscale = GameObject.Find("plant_6").transform.localScale;
