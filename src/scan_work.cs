@@ -17,9 +17,9 @@ public class scan_work : MonoBehaviour
 
     public TrailRenderer[] trail;
 
-    private int x;
+    private int rawCount;
 
-    private int y;
+    private int slot;
 
     private int i;
 
@@ -309,10 +309,10 @@ public class scan_work : MonoBehaviour
         GameObject.Find("onbtn").GetComponent<tk2dButton>().enabled = false;
         GameObject.Find("lights").GetComponent<SpriteRenderer>().enabled = true;
         iTween.MoveTo(GameObject.Find("lights"), iTween.Hash("x", -3, "time", 1, "islocal", true, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong));
-        // Random.Range with int arguments excludes the upper bound, so x is 1 or 2 and y is 1, 2
-        // or 3. That gives six outcomes, and turnlight has a branch for each one.
-        x = UnityEngine.Random.Range(1, 3);
-        y = UnityEngine.Random.Range(1, 4);
+        // Random.Range with int arguments excludes the upper bound, so rawCount is 1 or 2 and slot
+        // is 1, 2 or 3. That gives six outcomes, and turnlight has a branch for each one.
+        rawCount = UnityEngine.Random.Range(1, 3);
+        slot = UnityEngine.Random.Range(1, 4);
         GameObject.Find("laser").GetComponent<AudioSource>().Play();
         // Starting the coroutine by name ties it to the method name turnlight. Renaming that
         // method stops the scan result from ever appearing.
@@ -333,11 +333,11 @@ public class scan_work : MonoBehaviour
         GameObject.Find("lights").GetComponent<SpriteRenderer>().enabled = false;
         iTween.Stop(GameObject.Find("lights"));
         GameObject.Find("great").GetComponent<AudioSource>().Play();
-        // When x is 1, exactly one potato is raw, and y picks which one. When x is 2, two potatoes
-        // are raw, and y picks the one that stays clean (y=1 leaves potato1 clean, y=2 leaves
-        // potato2, y=3 leaves potato3). Each light turned red sits in the same slot as its raw
-        // potato.
-        if (x == 1 && y == 1)
+        // When rawCount is 1, exactly one potato is raw, and slot picks which one. When rawCount is
+        // 2, two potatoes are raw, and slot picks the one that stays clean (slot=1 leaves potato1
+        // clean, slot=2 leaves potato2, slot=3 leaves potato3). Each light turned red sits in the
+        // same place as its raw potato.
+        if (rawCount == 1 && slot == 1)
         {
             GameObject.Find("laser").GetComponent<AudioSource>().Stop();
             GameObject.Find("light1").GetComponent<SpriteRenderer>().sprite = red;
@@ -358,7 +358,7 @@ public class scan_work : MonoBehaviour
             // potato.
             iTween.ScaleTo(GameObject.Find("potato1"), iTween.Hash("x", 1.2f, "y", 1.2f, "time", 1, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong));
         }
-        else if (x == 1 && y == 2)
+        else if (rawCount == 1 && slot == 2)
         {
             GameObject.Find("laser").GetComponent<AudioSource>().Stop();
             GameObject.Find("light1").GetComponent<SpriteRenderer>().enabled = true;
@@ -374,7 +374,7 @@ public class scan_work : MonoBehaviour
             GameObject.Find("potato3").GetComponent<BoxCollider>().enabled = false;
             iTween.ScaleTo(GameObject.Find("potato2"), iTween.Hash("x", 1.2f, "y", 1.2f, "time", 1, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong));
         }
-        else if (x == 1 && y == 3)
+        else if (rawCount == 1 && slot == 3)
         {
             GameObject.Find("laser").GetComponent<AudioSource>().Stop();
             GameObject.Find("light1").GetComponent<SpriteRenderer>().enabled = true;
@@ -390,7 +390,7 @@ public class scan_work : MonoBehaviour
             GameObject.Find("potato1").GetComponent<BoxCollider>().enabled = false;
             iTween.ScaleTo(GameObject.Find("potato3"), iTween.Hash("x", 1.2f, "y", 1.2f, "time", 1, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong));
         }
-        else if (x == 2 && y == 1)
+        else if (rawCount == 2 && slot == 1)
         {
             GameObject.Find("laser").GetComponent<AudioSource>().Stop();
             GameObject.Find("light2").GetComponent<SpriteRenderer>().sprite = red;
@@ -409,7 +409,7 @@ public class scan_work : MonoBehaviour
             iTween.ScaleTo(GameObject.Find("potato2"), iTween.Hash("x", 1.2f, "y", 1.2f, "time", 1, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong));
             iTween.ScaleTo(GameObject.Find("potato3"), iTween.Hash("x", 1.2f, "y", 1.2f, "time", 1, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong));
         }
-        else if (x == 2 && y == 2)
+        else if (rawCount == 2 && slot == 2)
         {
             GameObject.Find("laser").GetComponent<AudioSource>().Stop();
             GameObject.Find("light1").GetComponent<SpriteRenderer>().sprite = red;
@@ -428,7 +428,7 @@ public class scan_work : MonoBehaviour
             iTween.ScaleTo(GameObject.Find("potato1"), iTween.Hash("x", 1.2f, "y", 1.2f, "time", 1, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong));
             iTween.ScaleTo(GameObject.Find("potato3"), iTween.Hash("x", 1.2f, "y", 1.2f, "time", 1, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong));
         }
-        else if (x == 2 && y == 3)
+        else if (rawCount == 2 && slot == 3)
         {
             GameObject.Find("laser").GetComponent<AudioSource>().Stop();
             GameObject.Find("light2").GetComponent<SpriteRenderer>().sprite = red;
